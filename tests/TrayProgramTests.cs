@@ -118,6 +118,60 @@ namespace CoreAudioSample.Tests
             Assert.AreSame(icons[0], notifyIcon.Icon);
         }
 
+        [Test]
+        public void DoubleTapAltThenUpRaisesTheLevelAndASingleAltPressDoesNot()
+        {
+            this.Start();
+            this.Key(true, Keys.Menu);
+            Assert.IsFalse(this.Key(true, Keys.Up));
+            Assert.IsFalse(this.Indicator().Visible);
+            this.Key(false, Keys.Menu);
+            this.Key(true, Keys.LMenu);
+            Assert.IsTrue(this.Key(true, Keys.Up));
+            Assert.AreEqual(0.55f, this.device.MasterVolumeLevelScalar, 0.001f);
+            Assert.IsTrue(this.Indicator().Visible);
+        }
+
+        [Test]
+        public void PauseMutesAndASecondPauseRestoresTheLevel()
+        {
+            this.Start();
+            this.Key(true, Keys.Pause);
+            Assert.IsTrue(this.device.Mute);
+            Assert.IsTrue(this.Find<Label>(this.Indicator(), "lbMuted").Visible);
+            this.Key(true, Keys.Pause);
+            Assert.IsFalse(this.device.Mute);
+            Assert.AreEqual(0.5f, this.device.MasterVolumeLevelScalar, 0.001f);
+        }
+
+        [Test]
+        public void MediaKeysActOnlyWhileTheSettingIsOn()
+        {
+            frmSettings form = this.Start();
+            Assert.IsTrue(this.Key(true, Keys.VolumeDown));
+            Assert.AreEqual(0.45f, this.device.MasterVolumeLevelScalar, 0.001f);
+            Assert.IsTrue(this.Key(true, Keys.VolumeMute));
+            Assert.IsTrue(this.device.Mute);
+            this.Find<CheckBox>(form, "chkMediaAudioKeys").Checked = false;
+            this.Find<Button>(form, "btnOk").PerformClick();
+            Assert.IsFalse(this.Key(true, Keys.VolumeUp));
+            Assert.IsFalse(this.Key(true, Keys.VolumeMute));
+            Assert.AreEqual(0.45f, this.device.MasterVolumeLevelScalar, 0.001f);
+            Assert.IsTrue(this.device.Mute);
+        }
+
+        [Test]
+        public void TheIndicatorTakesTheChosenColourAndGreenForAnUnknownOne()
+        {
+            RegistryHelper.SaveSetting("General", "VolumeIndicatorColor", "42");
+            frmSettings form = this.Start();
+            this.Key(true, Keys.VolumeUp);
+            Assert.AreEqual(Color.Lime, this.Find<Panel>(this.Indicator(), "pnlBar").BackColor);
+            this.Call(this.Find<Label>(form, "lbRed"), typeof(Control), "OnClick", EventArgs.Empty);
+            this.Key(true, Keys.VolumeUp);
+            Assert.AreEqual(Color.Red, this.Find<Panel>(this.Indicator(), "pnlBar").BackColor);
+        }
+
         private frmSettings Start()
         {
             this.trayProgram = new Class1();
@@ -130,6 +184,22 @@ namespace CoreAudioSample.Tests
             this.Call(this.trayProgram, typeof(Class1), "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Application.DoEvents();
             return Application.OpenForms.OfType<frmSettings>().Single();
+        }
+
+        /// <summary>
+        /// Hands a key down or up to Class1 where the keyboard hook would, and says whether Class1
+        /// swallowed it.
+        /// </summary>
+        private bool Key(bool down, Keys key)
+        {
+            KeyEventArgs e = new KeyEventArgs(key);
+            this.Call(this.trayProgram, typeof(Class1), down ? "keyboardHook_KeyDown" : "keyboardHook_KeyUp", null, e);
+            return e.Handled;
+        }
+
+        private frmVolumeIndicator Indicator()
+        {
+            return (frmVolumeIndicator)this.Field("volumeIndicator");
         }
 
         private string[] SavedGeneral()
