@@ -176,6 +176,9 @@ namespace CoreAudioSample
         private void frmSettings_FormClosing(object sender, FormClosingEventArgs e)
         {
             Class1.ShowHelpOnce = true;
+            // A swatch click stores its colour at once; Cancel or the close box puts the saved one
+            // back, and after Ok the saved one is the new one.
+            SettingsHelper.LoadSettings();
         }
 
         private void btnExit_Click(object sender, EventArgs e)

@@ -65,8 +65,10 @@ namespace CoreAudioSample.Tests
 
             this.Find<CheckBox>(form, "chkAutoStart").Checked = true;
             this.Find<CheckBox>(form, "chkDontStartMessageAtStartUp").Checked = false;
+            this.Call(this.Find<Label>(form, "lbYellow"), typeof(Control), "OnClick", EventArgs.Empty);
             this.Find<Button>(form, "btnCancel").PerformClick();
             Assert.AreEqual(new[] { "False", "False", "True", "3" }, this.SavedGeneral());
+            Assert.AreEqual(3, SettingsHelper.VolumeIndicatorColor);
             Assert.IsNull(this.RunEntry());
         }
 
