@@ -3,8 +3,9 @@ using System;
 namespace CoreAudioSample
 {
     /// <summary>
-    /// The settings of the section "General" that the program reads while it runs, loaded once at
-    /// start under the names and in the form that frmSettings.SaveSettings writes them.
+    /// The settings of the section "General" that the program reads while it runs, loaded at start
+    /// and when the Help &amp; Settings window closes, under the names and in the form that
+    /// frmSettings.SaveSettings writes them.
     /// </summary>
     public static class SettingsHelper
     {
