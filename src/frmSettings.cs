@@ -81,12 +81,12 @@ namespace CoreAudioSample
 
         /// <summary>
         /// Raising TopMost, showing and activating pulls the window in front of other applications;
-        /// TopMost is then cleared so it does not stay above them. Class1.ShowHelpOnce is cleared
+        /// TopMost is then cleared so it does not stay above them. TrayApplicationContext.ShowHelpOnce is cleared
         /// while the window is open and set back in FormClosing.
         /// </summary>
         private void frmSettings_Load(object sender, EventArgs e)
         {
-            Class1.ShowHelpOnce = false;
+            TrayApplicationContext.ShowHelpOnce = false;
             this.LoadSettings();
             base.TopMost = true;
             base.Show();
@@ -175,7 +175,7 @@ namespace CoreAudioSample
 
         private void frmSettings_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Class1.ShowHelpOnce = true;
+            TrayApplicationContext.ShowHelpOnce = true;
             // A swatch click stores its colour at once; Cancel or the close box puts the saved one
             // back, and after Ok the saved one is the new one.
             SettingsHelper.LoadSettings();

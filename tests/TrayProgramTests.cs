@@ -10,8 +10,8 @@ using System.Windows.Forms;
 namespace CoreAudioSample.Tests
 {
     /// <summary>
-    /// Runs the tray program as Program.Main joins it (a new Class1) and drives it where a user
-    /// would: the tray click handler and the controls of the Help &amp; Settings window.
+    /// Runs the tray program as Program.Main joins it (a new TrayApplicationContext) and drives it
+    /// where a user would: the tray click handler and the controls of the Help &amp; Settings window.
     /// </summary>
     [TestFixture]
     public class TrayProgramTests
@@ -20,7 +20,7 @@ namespace CoreAudioSample.Tests
 
         private AudioEndpointVolume device;
 
-        private Class1 trayProgram;
+        private TrayApplicationContext trayProgram;
 
         [SetUp]
         public void SetUp()
@@ -176,26 +176,26 @@ namespace CoreAudioSample.Tests
 
         private frmSettings Start()
         {
-            this.trayProgram = new Class1();
+            this.trayProgram = new TrayApplicationContext();
             Application.DoEvents();
             return Application.OpenForms.OfType<frmSettings>().SingleOrDefault();
         }
 
         private frmSettings ClickTrayIcon()
         {
-            this.Call(this.trayProgram, typeof(Class1), "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            this.Call(this.trayProgram, typeof(TrayApplicationContext), "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Application.DoEvents();
             return Application.OpenForms.OfType<frmSettings>().Single();
         }
 
         /// <summary>
-        /// Hands a key down or up to Class1 where the keyboard hook would, and says whether Class1
-        /// swallowed it.
+        /// Hands a key down or up to TrayApplicationContext where the keyboard hook would, and says
+        /// whether it swallowed it.
         /// </summary>
         private bool Key(bool down, Keys key)
         {
             KeyEventArgs e = new KeyEventArgs(key);
-            this.Call(this.trayProgram, typeof(Class1), down ? "keyboardHook_KeyDown" : "keyboardHook_KeyUp", null, e);
+            this.Call(this.trayProgram, typeof(TrayApplicationContext), down ? "keyboardHook_KeyDown" : "keyboardHook_KeyUp", null, e);
             return e.Handled;
         }
 
@@ -228,7 +228,7 @@ namespace CoreAudioSample.Tests
 
         private object Field(string name)
         {
-            return typeof(Class1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.trayProgram);
+            return typeof(TrayApplicationContext).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.trayProgram);
         }
 
         private object Call(object target, Type type, string method, params object[] args)

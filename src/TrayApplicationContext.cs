@@ -14,7 +14,7 @@ namespace CoreAudioSample
     /// stays while Alt is held; meanwhile Up and Down change the level by 5 %. Pause toggles mute,
     /// and the media volume keys act like Up, Down and Pause while UseMediaAudioKeys is set.
     /// </summary>
-    public class Class1 : ApplicationContext
+    public class TrayApplicationContext : ApplicationContext
     {
         public static bool ShowHelpOnce = true;
 
@@ -41,7 +41,7 @@ namespace CoreAudioSample
 
         private int altTapTime;
 
-        public Class1()
+        public TrayApplicationContext()
         {
             SettingsHelper.LoadSettings();
             this.uiContext = new WindowsFormsSynchronizationContext();
