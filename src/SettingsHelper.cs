@@ -11,14 +11,14 @@ namespace CoreAudioSample
     {
         public static bool UseMediaAudioKeys { get; set; }
 
-        public static bool ShowStartUpMessage { get; set; }
+        public static bool DontShowStartUpMessage { get; set; }
 
         public static int VolumeIndicatorColor { get; set; }
 
         public static void LoadSettings()
         {
             UseMediaAudioKeys = Convert.ToBoolean(RegistryHelper.GetSetting("General", "UseMediaAudioKeys", "true"));
-            ShowStartUpMessage = Convert.ToBoolean(RegistryHelper.GetSetting("General", "ShowStartUpMessage", "false"));
+            DontShowStartUpMessage = Convert.ToBoolean(RegistryHelper.GetSetting("General", "ShowStartUpMessage", "false"));
             VolumeIndicatorColor = Convert.ToInt32(RegistryHelper.GetSetting("General", "VolumeIndicatorColor", "0"));
         }
     }

@@ -55,7 +55,7 @@ namespace CoreAudioSample
             this.keyboardHook = new KeyboardHook();
             this.keyboardHook.KeyDown += new KeyEventHandler(this.keyboardHook_KeyDown);
             this.keyboardHook.KeyUp += new KeyEventHandler(this.keyboardHook_KeyUp);
-            if (!SettingsHelper.ShowStartUpMessage)
+            if (!SettingsHelper.DontShowStartUpMessage)
             {
                 this.ShowSettings();
             }

@@ -102,7 +102,7 @@ namespace CoreAudioSample
             // registry makes Convert.ToBoolean throw.
             this.chkAutoStart.Checked = Convert.ToBoolean(RegistryHelper.GetSetting("General", "AutoStart", "true"));
             this.chkMediaAudioKeys.Checked = SettingsHelper.UseMediaAudioKeys;
-            this.chkDontStartMessageAtStartUp.Checked = SettingsHelper.ShowStartUpMessage;
+            this.chkDontStartMessageAtStartUp.Checked = SettingsHelper.DontShowStartUpMessage;
             this.SetVolumeIndicatorColor();
         }
 
@@ -166,8 +166,8 @@ namespace CoreAudioSample
             RegistryHelper.SaveSetting("General", "AutoStart", this.chkAutoStart.Checked.ToString());
             SettingsHelper.UseMediaAudioKeys = this.chkMediaAudioKeys.Checked;
             RegistryHelper.SaveSetting("General", "UseMediaAudioKeys", SettingsHelper.UseMediaAudioKeys.ToString());
-            SettingsHelper.ShowStartUpMessage = this.chkDontStartMessageAtStartUp.Checked;
-            RegistryHelper.SaveSetting("General", "ShowStartUpMessage", SettingsHelper.ShowStartUpMessage.ToString());
+            SettingsHelper.DontShowStartUpMessage = this.chkDontStartMessageAtStartUp.Checked;
+            RegistryHelper.SaveSetting("General", "ShowStartUpMessage", SettingsHelper.DontShowStartUpMessage.ToString());
             // The colour index is already in SettingsHelper from the swatch clicks, so only the
             // registry write happens here.
             RegistryHelper.SaveSetting("General", "VolumeIndicatorColor", SettingsHelper.VolumeIndicatorColor.ToString());
