@@ -59,7 +59,7 @@ namespace CoreAudioSample
 
         private Label lbPurple;
 
-        private Label lbX;
+        private Label lbSelectionFrame;
 
         private Label lbCyan;
 
@@ -107,7 +107,7 @@ namespace CoreAudioSample
         }
 
         /// <summary>
-        /// Moves the 34-pixel lbX frame behind the chosen 28-pixel swatch, 3 pixels out on each
+        /// Moves the 34-pixel lbSelectionFrame behind the chosen 28-pixel swatch, 3 pixels out on each
         /// side: green at Left 182 gives 179. The indices 0 to 8 must match the ones the swatch
         /// click handlers store. Any other value falls back to green.
         /// </summary>
@@ -116,34 +116,34 @@ namespace CoreAudioSample
             switch (SettingsHelper.VolumeIndicatorColor)
             {
                 case 0:
-                    this.lbX.Left = this.lbGreen.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbGreen.Left - 3;
                     return;
                 case 1:
-                    this.lbX.Left = this.lbYellow.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbYellow.Left - 3;
                     return;
                 case 2:
-                    this.lbX.Left = this.lbBlue.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbBlue.Left - 3;
                     return;
                 case 3:
-                    this.lbX.Left = this.lbRed.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbRed.Left - 3;
                     return;
                 case 4:
-                    this.lbX.Left = this.lbPink.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbPink.Left - 3;
                     return;
                 case 5:
-                    this.lbX.Left = this.lbOrange.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbOrange.Left - 3;
                     return;
                 case 6:
-                    this.lbX.Left = this.lbPurple.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbPurple.Left - 3;
                     return;
                 case 7:
-                    this.lbX.Left = this.lbGray.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbGray.Left - 3;
                     return;
                 case 8:
-                    this.lbX.Left = this.lbCyan.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbCyan.Left - 3;
                     return;
                 default:
-                    this.lbX.Left = this.lbGreen.Left - 3;
+                    this.lbSelectionFrame.Left = this.lbGreen.Left - 3;
                     return;
             }
         }
@@ -194,55 +194,55 @@ namespace CoreAudioSample
         /// </summary>
         private void lbGreen_Click(object sender, EventArgs e)
         {
-            this.lbX.Left = this.lbGreen.Left - 3;
+            this.lbSelectionFrame.Left = this.lbGreen.Left - 3;
             SettingsHelper.VolumeIndicatorColor = 0;
         }
 
         private void lbYellow_Click(object sender, EventArgs e)
         {
-            this.lbX.Left = this.lbYellow.Left - 3;
+            this.lbSelectionFrame.Left = this.lbYellow.Left - 3;
             SettingsHelper.VolumeIndicatorColor = 1;
         }
 
         private void lbBlue_Click(object sender, EventArgs e)
         {
-            this.lbX.Left = this.lbBlue.Left - 3;
+            this.lbSelectionFrame.Left = this.lbBlue.Left - 3;
             SettingsHelper.VolumeIndicatorColor = 2;
         }
 
         private void lbRed_Click(object sender, EventArgs e)
         {
-            this.lbX.Left = this.lbRed.Left - 3;
+            this.lbSelectionFrame.Left = this.lbRed.Left - 3;
             SettingsHelper.VolumeIndicatorColor = 3;
         }
 
         private void lbPink_Click(object sender, EventArgs e)
         {
-            this.lbX.Left = this.lbPink.Left - 3;
+            this.lbSelectionFrame.Left = this.lbPink.Left - 3;
             SettingsHelper.VolumeIndicatorColor = 4;
         }
 
         private void lbOrange_Click(object sender, EventArgs e)
         {
-            this.lbX.Left = this.lbOrange.Left - 3;
+            this.lbSelectionFrame.Left = this.lbOrange.Left - 3;
             SettingsHelper.VolumeIndicatorColor = 5;
         }
 
         private void lbPurple_Click(object sender, EventArgs e)
         {
-            this.lbX.Left = this.lbPurple.Left - 3;
+            this.lbSelectionFrame.Left = this.lbPurple.Left - 3;
             SettingsHelper.VolumeIndicatorColor = 6;
         }
 
         private void lbGray_Click(object sender, EventArgs e)
         {
-            this.lbX.Left = this.lbGray.Left - 3;
+            this.lbSelectionFrame.Left = this.lbGray.Left - 3;
             SettingsHelper.VolumeIndicatorColor = 7;
         }
 
         private void lbCyan_Click(object sender, EventArgs e)
         {
-            this.lbX.Left = this.lbCyan.Left - 3;
+            this.lbSelectionFrame.Left = this.lbCyan.Left - 3;
             SettingsHelper.VolumeIndicatorColor = 8;
         }
 
@@ -280,7 +280,7 @@ namespace CoreAudioSample
             this.lbGreen = new Label();
             this.label7 = new Label();
             this.chkDontStartMessageAtStartUp = new CheckBox();
-            this.lbX = new Label();
+            this.lbSelectionFrame = new Label();
             this.label3 = new Label();
             this.label4 = new Label();
             this.btnExit = new Button();
@@ -387,7 +387,7 @@ namespace CoreAudioSample
             this.panel2.Controls.Add(this.chkDontStartMessageAtStartUp);
             this.panel2.Controls.Add(this.chkMediaAudioKeys);
             this.panel2.Controls.Add(this.chkAutoStart);
-            this.panel2.Controls.Add(this.lbX);
+            this.panel2.Controls.Add(this.lbSelectionFrame);
             this.panel2.Location = new System.Drawing.Point(12, 280);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(553, 142);
@@ -481,13 +481,13 @@ namespace CoreAudioSample
             this.chkDontStartMessageAtStartUp.Text = "Don't show this window again after starting up";
             this.chkDontStartMessageAtStartUp.TextAlign = ContentAlignment.TopLeft;
             this.chkDontStartMessageAtStartUp.UseVisualStyleBackColor = true;
-            this.lbX.BackColor = Color.FromArgb(64, 64, 64);
-            this.lbX.BorderStyle = BorderStyle.FixedSingle;
-            this.lbX.Cursor = Cursors.Hand;
-            this.lbX.Location = new System.Drawing.Point(179, 9);
-            this.lbX.Name = "lbX";
-            this.lbX.Size = new System.Drawing.Size(34, 34);
-            this.lbX.TabIndex = 20;
+            this.lbSelectionFrame.BackColor = Color.FromArgb(64, 64, 64);
+            this.lbSelectionFrame.BorderStyle = BorderStyle.FixedSingle;
+            this.lbSelectionFrame.Cursor = Cursors.Hand;
+            this.lbSelectionFrame.Location = new System.Drawing.Point(179, 9);
+            this.lbSelectionFrame.Name = "lbSelectionFrame";
+            this.lbSelectionFrame.Size = new System.Drawing.Size(34, 34);
+            this.lbSelectionFrame.TabIndex = 20;
             this.label3.AutoSize = true;
             this.label3.Font = new System.Drawing.Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label3.ForeColor = Color.Green;

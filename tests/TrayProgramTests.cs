@@ -61,7 +61,7 @@ namespace CoreAudioSample.Tests
             Assert.IsFalse(this.Find<CheckBox>(form, "chkAutoStart").Checked);
             Assert.IsFalse(this.Find<CheckBox>(form, "chkMediaAudioKeys").Checked);
             Assert.IsTrue(this.Find<CheckBox>(form, "chkDontStartMessageAtStartUp").Checked);
-            Assert.AreEqual(this.Find<Label>(form, "lbRed").Left - 3, this.Find<Label>(form, "lbX").Left);
+            Assert.AreEqual(this.Find<Label>(form, "lbRed").Left - 3, this.Find<Label>(form, "lbSelectionFrame").Left);
 
             this.Find<CheckBox>(form, "chkAutoStart").Checked = true;
             this.Find<CheckBox>(form, "chkDontStartMessageAtStartUp").Checked = false;
